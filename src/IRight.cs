@@ -1,0 +1,7 @@
+namespace Bo.Common {
+    /// <summary>
+    /// 权限
+    /// </summary>
+    public interface IRight {
+    }
+}
