@@ -22,41 +22,9 @@ namespace Base.Forms.Tests {
         public void UpdateData() { }
     }
 
-    class EditPanel : UserControl, IAJUCEditBase {
-        public string SAction { get; set; }
-        public DataAction Action { get; set; }
-        public bool HasData { get; set; }
-        public string PK { get; set; }
-        public string FK { get; set; }
-        public bool PKBindMode { get; set; }
-        public string ValidateMessage { get; set; }
-        public void InitData() { }
-        public void AddInit() { PK = null; }
-        public void UpdateState() { }
-        public void Clear() { }
-        public new bool Validate() { return true; }
-        public void BindData(string Id) { PK = Id; HasData = true; }
-        public void ReLoadData() { BindData(PK); }
-    }
-
-    class EditForm : DocForm, IAjFormEdit {
-        readonly EditPanel panel = new EditPanel();
-        public EditForm() { Controls.Add(panel); }
-        public string PK { get; set; }
-        public string FK { get; set; }
-        public void LoadData(string id, string saction) { LoadData(id, saction, false); }
-        public void LoadData(string id, string saction, bool pkBindMode) {
-            PK = id;
-            panel.SAction = saction;
-            panel.Action = (DataAction)System.Enum.Parse(typeof(DataAction), saction);
-            panel.PKBindMode = pkBindMode;
-            panel.BindData(id);
-        }
-    }
-
     class Part : DMNBase { public string Name; }
 
-    class PartsPanel : EditPanel, IAJUCEditList {
+    class PartsPanel : Example.EditPanel, IAJUCEditList {
         public readonly ListBox Parts = new ListBox();
         public PartsPanel() { Controls.Add(Parts); }
         public List<DMNBase> GetList() { return Parts.Items.Cast<DMNBase>().ToList(); }
@@ -130,16 +98,20 @@ namespace Base.Forms.Tests {
     public class ContractTests {
         [Fact]
         public void EditFormHandsRecordAndStateToItsPanel() {
-            IAjFormEdit form = new EditForm();
+            IAjFormEdit form = new Example.EditForm();
             IAJUCEditBase panel = ((Control)form).Controls.OfType<IAJUCEditBase>().Single();
-            form.LoadData("7", "Modify");
-            Assert.Equal("7", panel.PK);
+            form.LoadData("1", "Modify");
+            Assert.Equal("1", panel.PK);
             Assert.Equal(DataAction.Modify, panel.Action);
             Assert.False(panel.PKBindMode);
-            form.LoadData("8", "Add", true);
-            Assert.Equal("8", panel.PK);
+            Assert.True(panel.Validate());
+            form.LoadData("2", "Add", true);
+            Assert.Equal("2", panel.PK);
             Assert.Equal(DataAction.Add, panel.Action);
             Assert.True(panel.PKBindMode);
+            panel.Clear();
+            Assert.False(panel.Validate());
+            Assert.NotNull(panel.ValidateMessage);
         }
 
         [Fact]
@@ -195,9 +167,7 @@ namespace Base.Forms.Tests {
 
         [Fact]
         public void ComponentFillsControlAndReadsEditBack() {
-            var filler = new Filler();
-            filler.Values["Code"] = "A1";
-            filler.Values["Name"] = "Bolt";
+            var filler = new Filler { Values = { ["Code"] = "A1", ["Name"] = "Bolt" } };
             var panel = new Panel();
             panel.Controls.Add(new TextBox { Name = "Code" });
             panel.Controls.Add(new TextBox { Name = "Name" });
